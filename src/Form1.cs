@@ -36,7 +36,7 @@ namespace RGSeminarDIP
             OpenFileDialog ucitajSliku = new OpenFileDialog();
             // The filter alternates description and pattern, so the dialog offers two choices:
             // JPG/JPEG files and bitmaps.
-            ucitajSliku.Filter = "JPG/JPEG|*.jpg|Bitmap|*.bmp";
+            ucitajSliku.Filter = "JPG/JPEG|*.jpg;*.jpeg|Bitmap|*.bmp";
             ucitajSliku.Title = "Ucitavanje slike";
             Image slika;
             if (ucitajSliku.ShowDialog() == DialogResult.OK)
@@ -46,6 +46,8 @@ namespace RGSeminarDIP
                 // shows the message below and changes nothing.
                 if (slika.Height < 800 && slika.Width < 800)
                 {
+                    if (Filteri.PocetnaSlika != null)
+                        Filteri.PocetnaSlika.Dispose();
                     Filteri.PocetnaSlika = (Bitmap)slika;
                     // The stored bitmap is the loaded object itself, and the display gets its own
                     // copy, so in-place filters never touch the stored original.
@@ -59,9 +61,11 @@ namespace RGSeminarDIP
                 }
                 else
                 {
+                    slika.Dispose();
                     MessageBox.Show("Molim učitati sliku ponovno! Mora biti manja od 800x800!", "Greška", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
+            ucitajSliku.Dispose();
             // This also runs after a cancel or a rejected image, and then takes whatever
             // PocetnaSlika already held: the earlier accepted image, or null if none was ever
             // accepted.
@@ -97,10 +101,11 @@ namespace RGSeminarDIP
         private void erozijaToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Erosion erozija = new Erosion();
-            // The filter runs on a new 24bpp copy, and that copy replaces the display.
+            // The filter runs on a new 24bpp copy, and that copy replaces the display, whose old
+            // bitmap is then disposed.
             Image slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
             erozija.ApplyInPlace((Bitmap)slika);
-            pbSlika.Image = slika;
+            using (pbSlika.Image) pbSlika.Image = slika;
         }
 
         /// <summary>
@@ -123,7 +128,7 @@ namespace RGSeminarDIP
             Dilatation siri = new Dilatation();
             Image slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
             siri.ApplyInPlace((Bitmap)slika);
-            pbSlika.Image = slika;
+            using (pbSlika.Image) pbSlika.Image = slika;
         }
 
         private void otvaranjeToolStripMenuItem_Click(object sender, EventArgs e)
@@ -131,7 +136,7 @@ namespace RGSeminarDIP
             Opening otvaranje = new Opening();
             Image slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
             otvaranje.ApplyInPlace((Bitmap)slika);
-            pbSlika.Image = slika;
+            using (pbSlika.Image) pbSlika.Image = slika;
         }
 
         private void zatvaranjeToolStripMenuItem_Click(object sender, EventArgs e)
@@ -139,7 +144,7 @@ namespace RGSeminarDIP
             Closing zatvaranje = new Closing();
             Image slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
             zatvaranje.ApplyInPlace((Bitmap)slika);
-            pbSlika.Image = slika;
+            using (pbSlika.Image) pbSlika.Image = slika;
         }
 
         private void meanToolStripMenuItem_Click(object sender, EventArgs e)
@@ -147,7 +152,7 @@ namespace RGSeminarDIP
             Mean mean = new Mean();
             Image slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
             mean.ApplyInPlace((Bitmap)slika);
-            pbSlika.Image = slika;
+            using (pbSlika.Image) pbSlika.Image = slika;
         }
 
         private void blurToolStripMenuItem_Click(object sender, EventArgs e)
@@ -155,7 +160,7 @@ namespace RGSeminarDIP
             Blur blur = new Blur();
             Image slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
             blur.ApplyInPlace((Bitmap)slika);
-            pbSlika.Image = slika;
+            using (pbSlika.Image) pbSlika.Image = slika;
         }
 
         private void sharpenToolStripMenuItem_Click(object sender, EventArgs e)
@@ -163,7 +168,7 @@ namespace RGSeminarDIP
             Sharpen sharpen = new Sharpen();
             Image slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
             sharpen.ApplyInPlace((Bitmap)slika);
-            pbSlika.Image = slika;
+            using (pbSlika.Image) pbSlika.Image = slika;
         }
 
         private void edgeDetectToolStripMenuItem_Click(object sender, EventArgs e)
@@ -171,7 +176,7 @@ namespace RGSeminarDIP
             Edges edges = new Edges();
             Image slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
             edges.ApplyInPlace((Bitmap)slika);
-            pbSlika.Image = slika;
+            using (pbSlika.Image) pbSlika.Image = slika;
         }
     }
 }
