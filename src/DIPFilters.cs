@@ -17,7 +17,7 @@ namespace RGSeminarDIP
         /// The setters store the reference only; they neither copy nor dispose the previous image.
         /// </summary>
         private Image _SlikaPocetna;
-        private Image _SlikaNastavak;
+        private Image _SlikaDruga;
         private Image _SlikaPrva;
 
         public Image PocetnaSlika
@@ -36,11 +36,11 @@ namespace RGSeminarDIP
         {
             get
             {
-                return _SlikaNastavak;
+                return _SlikaDruga;
             }
             set
             {
-                _SlikaNastavak = value;
+                _SlikaDruga = value;
             }
         }
 
