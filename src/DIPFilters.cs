@@ -73,7 +73,7 @@ namespace RGSeminarDIP
 
                 while (true)
                 {
-                    int read = fs.Read(data, 0, 10000);
+                    int read = fs.Read(data, 0, data.Length);
 
                     if (read == 0)
                         break;
