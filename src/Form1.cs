@@ -103,8 +103,8 @@ namespace RGSeminarDIP
             Erosion erozija = new Erosion();
             // The filter runs on a new 24bpp copy, and that copy replaces the display, whose old
             // bitmap is then disposed.
-            Image slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
-            erozija.ApplyInPlace((Bitmap)slika);
+            Bitmap slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
+            erozija.ApplyInPlace(slika);
             using (pbSlika.Image) pbSlika.Image = slika;
         }
 
@@ -126,56 +126,56 @@ namespace RGSeminarDIP
         private void širenjeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Dilatation siri = new Dilatation();
-            Image slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
-            siri.ApplyInPlace((Bitmap)slika);
+            Bitmap slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
+            siri.ApplyInPlace(slika);
             using (pbSlika.Image) pbSlika.Image = slika;
         }
 
         private void otvaranjeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Opening otvaranje = new Opening();
-            Image slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
-            otvaranje.ApplyInPlace((Bitmap)slika);
+            Bitmap slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
+            otvaranje.ApplyInPlace(slika);
             using (pbSlika.Image) pbSlika.Image = slika;
         }
 
         private void zatvaranjeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Closing zatvaranje = new Closing();
-            Image slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
-            zatvaranje.ApplyInPlace((Bitmap)slika);
+            Bitmap slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
+            zatvaranje.ApplyInPlace(slika);
             using (pbSlika.Image) pbSlika.Image = slika;
         }
 
         private void meanToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Mean mean = new Mean();
-            Image slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
-            mean.ApplyInPlace((Bitmap)slika);
+            Bitmap slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
+            mean.ApplyInPlace(slika);
             using (pbSlika.Image) pbSlika.Image = slika;
         }
 
         private void blurToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Blur blur = new Blur();
-            Image slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
-            blur.ApplyInPlace((Bitmap)slika);
+            Bitmap slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
+            blur.ApplyInPlace(slika);
             using (pbSlika.Image) pbSlika.Image = slika;
         }
 
         private void sharpenToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Sharpen sharpen = new Sharpen();
-            Image slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
-            sharpen.ApplyInPlace((Bitmap)slika);
+            Bitmap slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
+            sharpen.ApplyInPlace(slika);
             using (pbSlika.Image) pbSlika.Image = slika;
         }
 
         private void edgeDetectToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Edges edges = new Edges();
-            Image slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
-            edges.ApplyInPlace((Bitmap)slika);
+            Bitmap slika = ChangePixelFormat((Bitmap)pbSlika.Image, PixelFormat.Format24bppRgb);
+            edges.ApplyInPlace(slika);
             using (pbSlika.Image) pbSlika.Image = slika;
         }
     }
